@@ -1,0 +1,254 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace EncodeFiles
+{
+	public partial class MainForm
+	{
+		/// <summary>
+		/// One sampling period: the recorder reads the capture device (and records a frame while
+		/// recording), the sliders show the six current values, and with 同步 checked they go to the device.
+		/// </summary>
+		private unsafe void timerSampling_Tick(object sender, System.EventArgs e)
+		{
+			TrackBar[] array = new TrackBar[6] { tbCHA, tbCHB, tbCHC, tbCHD, tbCHE, tbCHF };
+			RE1_Recorder.Sample(m_recoder);
+			for (int i = 0; i < 6; i++)
+			{
+				array[i].Value = RE1_Recorder.GetValue(m_recoder, i);
+				if (cbSync.Checked && m_selectedDevice != null)
+				{
+					RE1.SetChannelOutput(m_selectedDevice, (byte)i, RE1_Recorder.GetValue(m_recoder, i));
+				}
+			}
+		}
+
+		/// <summary>
+		/// A slider dragged by hand sets its channel's current value, and with 同步 checked sends it.
+		/// </summary>
+		private unsafe void SetChannelValue(int channel, TrackBar bar)
+		{
+			RE1_Recorder.SetValue(m_recoder, channel, (ushort)bar.Value);
+			if (cbSync.Checked && m_selectedDevice != null)
+			{
+				RE1.SetChannelOutput(m_selectedDevice, (byte)channel, (ushort)bar.Value);
+			}
+		}
+
+		private void tbCHA_Scroll(object sender, System.EventArgs e)
+		{
+			SetChannelValue(0, tbCHA);
+		}
+
+		private void tbCHB_Scroll(object sender, System.EventArgs e)
+		{
+			SetChannelValue(1, tbCHB);
+		}
+
+		private void tbCHC_Scroll(object sender, System.EventArgs e)
+		{
+			SetChannelValue(2, tbCHC);
+		}
+
+		private void tbCHD_Scroll(object sender, System.EventArgs e)
+		{
+			SetChannelValue(3, tbCHD);
+		}
+
+		private void tbCHE_Scroll(object sender, System.EventArgs e)
+		{
+			SetChannelValue(4, tbCHE);
+		}
+
+		private void tbCHF_Scroll(object sender, System.EventArgs e)
+		{
+			SetChannelValue(5, tbCHF);
+		}
+
+		private unsafe void btnRecord_Click(object sender, System.EventArgs e)
+		{
+			if (RE1_Recorder.GetState(m_recoder) == 1)
+			{
+				RE1_Recorder.StopRecord(m_recoder);
+				btnRecord.Text = "开始录制";
+				btnPlay.Enabled = true;
+				btnDeleteRecord.Enabled = true;
+				RefershRecordList();
+			}
+			else if (RE1_Recorder.StartRecord(m_recoder) != 0)
+			{
+				btnRecord.Text = "结束录制";
+				btnPlay.Enabled = false;
+				btnDeleteRecord.Enabled = false;
+			}
+			else
+			{
+				setErrorMessage("请选择采集设备");
+			}
+		}
+
+		private unsafe string ForamtRecordListItem(int index)
+		{
+			RE1_Record* record = RE1_Recorder.GetRecord(m_recoder, index);
+			return string.Format("{0}. {1}  {2}帧  {3}-{4}", index + 1, RE1_Recorder.GetRecordName(record), record->Length / 12, record->DataStart / 12, record->DataEnd / 12);
+		}
+
+		/// <summary>
+		/// Keeps the recorder's selection equal to the list's and shows the selected record, with
+		/// m_isLoading set so the trigger boxes do not write back.
+		/// </summary>
+		private unsafe void lbRecordList_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			RE1_Recorder.SetSelectedIndex(m_recoder, lbRecordList.SelectedIndex);
+			RE1_Record* record = RE1_Recorder.GetRecord(m_recoder, lbRecordList.SelectedIndex);
+			m_isLoading = 1;
+			if (record != null)
+			{
+				lbRecordInfo.Text = string.Format("{0}帧，{1}字节", record->Length / 12, record->Length);
+				tbRecordName.Enabled = true;
+				tbRecordName.Text = RE1_Recorder.GetRecordName(record);
+				tbRecordDataStart.Maximum = (int)(record->Length / 12);
+				tbRecordDataEnd.Maximum = (int)(record->Length / 12);
+				tbRecordDataStart.Value = (int)(record->DataStart / 12);
+				tbRecordDataEnd.Value = (int)(record->DataEnd / 12);
+				cbRecordSigSSRC.SelectedIndex = record->TriggerSource;
+				cbSigParam1.Checked = (record->TriggerBands & 1) != 0;
+				cbSigParam2.Checked = (record->TriggerBands & 2) != 0;
+				cbSigParam3.Checked = (record->TriggerBands & 4) != 0;
+				cbSigParam4.Checked = (record->TriggerBands & 8) != 0;
+				cbSigParam5.Checked = (record->TriggerBands & 0x10) != 0;
+				cbSigRoundAble.Checked = record->RoundAble != 0;
+				cbDoNotBreak.Checked = record->DoNotBreak != 0;
+				LoadCH();
+				UpdateDataView();
+			}
+			else
+			{
+				tbRecordName.Text = "";
+				tbRecordName.Enabled = false;
+				ClearDataView();
+			}
+			m_isLoading = 0;
+		}
+
+		private unsafe void tbRecordName_Leave(object sender, System.EventArgs e)
+		{
+			RE1_Record* record = RE1_Recorder.GetRecord(m_recoder, RE1_Recorder.GetSelectedIndex(m_recoder));
+			if (record == null)
+			{
+				return;
+			}
+			if (tbRecordName.Text.Length == 0)
+			{
+				setErrorMessage("动作名称不能为空");
+				tbRecordName.Text = RE1_Recorder.GetRecordName(record);
+				return;
+			}
+			RE1_Recorder.SetRecordName(record, tbRecordName.Text);
+			UpdateSelectedItem();
+		}
+
+		/// <summary>
+		/// Shows the selected record's channel order, one letter a label, and sets all six labels back
+		/// to the plain colour.
+		/// </summary>
+		private unsafe void LoadCH()
+		{
+			Label[] array = new Label[6] { lbMappingCH1, lbMappingCH2, lbMappingCH3, lbMappingCH4, lbMappingCH5, lbMappingCH6 };
+			RE1_Record* record = RE1_Recorder.GetRecord(m_recoder, RE1_Recorder.GetSelectedIndex(m_recoder));
+			for (int i = 0; i < 6; i++)
+			{
+				if (record != null)
+				{
+					array[i].Text = ((char)(65 + record->Channels[i])).ToString();
+				}
+				array[i].ForeColor = Color.FromArgb(-16250872);
+			}
+		}
+
+		/// <summary>
+		/// Draws the selected record's six channels as lines across the view, the parts before its
+		/// data start and after its data end shaded.
+		/// </summary>
+		private unsafe void UpdateDataView()
+		{
+			Color[] array = new Color[6] { Color.Red, Color.Lime, Color.DodgerBlue, Color.Yellow, Color.Cyan, Color.Magenta };
+			RE1_Record* record = RE1_Recorder.GetRecord(m_recoder, RE1_Recorder.GetSelectedIndex(m_recoder));
+			ClearDataView();
+			if (record == null || record->Length < 24)
+			{
+				return;
+			}
+			Bitmap bitmap = new Bitmap(pbDataView.Width, pbDataView.Height);
+			long num = record->Length / 12;
+			float num2 = (float)(bitmap.Width - 1) / (float)(num - 1);
+			float num3 = (float)(bitmap.Height - 1) / 65535f;
+			using (Graphics graphics = Graphics.FromImage(bitmap))
+			{
+				using (Brush brush = new SolidBrush(Color.FromArgb(100, 100, 100)))
+				{
+					graphics.Clear(Color.FromArgb(40, 40, 40));
+					graphics.FillRectangle(brush, 0f, 0f, record->DataStart / 12 * num2, bitmap.Height);
+					graphics.FillRectangle(brush, record->DataEnd / 12 * num2, 0f, bitmap.Width, bitmap.Height);
+				}
+				for (int i = 0; i < 6; i++)
+				{
+					PointF[] array2 = new PointF[num];
+					for (long num4 = 0; num4 < num; num4++)
+					{
+						array2[num4] = new PointF(num4 * num2, (65535 - ((ushort*)(record->Data + num4 * 12))[i]) * num3);
+					}
+					using (Pen pen = new Pen(array[i]))
+					{
+						graphics.DrawLines(pen, array2);
+					}
+				}
+			}
+			pbDataView.Image = bitmap;
+		}
+
+		private void ClearDataView()
+		{
+			Image image = pbDataView.Image;
+			pbDataView.Image = null;
+			if (image != null)
+			{
+				image.Dispose();
+			}
+		}
+
+		/// <summary>
+		/// Writes the trigger boxes into the selected record, unless they are being filled from it.
+		/// </summary>
+		private unsafe void UpdateTriggerSignal()
+		{
+			RE1_Record* record = RE1_Recorder.GetRecord(m_recoder, RE1_Recorder.GetSelectedIndex(m_recoder));
+			if (m_isLoading != 0 || record == null)
+			{
+				return;
+			}
+			int num = (cbSigParam1.Checked ? 1 : 0) | (cbSigParam2.Checked ? 2 : 0) | (cbSigParam3.Checked ? 4 : 0) | (cbSigParam4.Checked ? 8 : 0) | (cbSigParam5.Checked ? 0x10 : 0);
+			RE1_Recorder.SetRecordTrigger(record, (byte)Math.Max(cbRecordSigSSRC.SelectedIndex, 0), (byte)num, cbSigRoundAble.Checked ? ((byte)1) : ((byte)0), cbDoNotBreak.Checked ? ((byte)1) : ((byte)0));
+		}
+
+		/// <summary>
+		/// Hands the recorder the level on tbCurrSSRC as the current value of the chosen source.
+		/// </summary>
+		private unsafe void timerTriggerSignal_Tick(object sender, System.EventArgs e)
+		{
+			RE1_Recorder.TriggerSignal(m_recoder, (byte)Math.Max(cbRecordSigSSRC.SelectedIndex, 0), (ushort)tbCurrSSRC.Value);
+		}
+
+		/// <summary>
+		/// While the trigger test runs, a dragged level is handed over at once.
+		/// </summary>
+		private void tbCurrSSRC_Scroll(object sender, System.EventArgs e)
+		{
+			if (timerTriggerSignal.Enabled)
+			{
+				timerTriggerSignal_Tick(sender, e);
+			}
+		}
+	}
+}

@@ -1,0 +1,45 @@
+using System.Runtime.InteropServices;
+
+namespace EncodeFiles
+{
+	public partial class MainForm
+	{
+		/// <summary>
+		/// Builds the window, creates the recorder and lists the capture devices it finds.
+		/// </summary>
+		public unsafe MainForm()
+		{
+			InitializeComponent();
+			m_recoder = RE1_Recorder.Create();
+			int num = RE1_Recorder.GetSampleDeviceCount(m_recoder);
+			for (int i = 0; i < num; i++)
+			{
+				cbSimpleDevices.Items.Add(XRStringToString(RE1_Recorder.GetSampleDeviceName(m_recoder, i)));
+			}
+		}
+
+		/// <summary>
+		/// Stops the timers (disposing them with their container), frees the recorder and lets go of
+		/// the device. Safe to call twice.
+		/// </summary>
+		private unsafe void ReleaseResources()
+		{
+			if (components != null)
+			{
+				components.Dispose();
+			}
+			if (m_recoder != null)
+			{
+				RE1_Recorder.Free(m_recoder);
+				m_recoder = null;
+			}
+			m_selectedDevice = null;
+		}
+
+		[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl)]
+		private static extern unsafe void* calloc(ulong num, ulong size);
+
+		[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl)]
+		private static extern unsafe void free(void* ptr);
+	}
+}
