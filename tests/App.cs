@@ -1,5 +1,8 @@
 using System;
 using System.Reflection;
+using OpCodes = System.Reflection.Emit.OpCodes;
+using DynamicMethod = System.Reflection.Emit.DynamicMethod;
+using ILGenerator = System.Reflection.Emit.ILGenerator;
 using System.Windows.Forms;
 using Xunit;
 
@@ -32,7 +35,16 @@ namespace EncodeFiles.Tests
 
 		public RE1_Recorder* Recorder
 		{
-			get { return (RE1_Recorder*)Pointer.Unbox(Field("m_recoder").GetValue(Form)); }
+			get
+			{
+				// Mono's reflection cannot read a pointer field, so the field is loaded by IL.
+				DynamicMethod method = new DynamicMethod("m_recoder", typeof(IntPtr), new Type[1] { typeof(MainForm) }, typeof(MainForm));
+				ILGenerator il = method.GetILGenerator();
+				il.Emit(OpCodes.Ldarg_0);
+				il.Emit(OpCodes.Ldfld, Field("m_recoder"));
+				il.Emit(OpCodes.Ret);
+				return (RE1_Recorder*)(IntPtr)method.Invoke(null, new object[1] { Form });
+			}
 		}
 
 		public string Error
