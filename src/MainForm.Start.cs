@@ -19,11 +19,16 @@ namespace EncodeFiles
 		}
 
 		/// <summary>
-		/// Stops the timers (disposing them with their container), frees the recorder and lets go of
-		/// the device. Safe to call twice.
+		/// Gives the device its signal output back if the trigger test still runs, as stopping the test
+		/// does, stops the timers (disposing them with their container), frees the recorder and lets go
+		/// of the device. Safe to call twice.
 		/// </summary>
 		private unsafe void ReleaseResources()
 		{
+			if (m_selectedDevice != null && timerTriggerSignal.Enabled)
+			{
+				RE1.SetSignalOutput(m_selectedDevice, 1);
+			}
 			if (components != null)
 			{
 				components.Dispose();

@@ -109,6 +109,18 @@ namespace EncodeFiles.Tests
 		}
 
 		[Fact]
+		public void GivesTheSignalOutputBackWhenTheWindowClosesDuringTheTest()
+		{
+			using (App app = new App())
+			{
+				app.Raise("button1_Click");
+				Assert.Equal(0, app.Device->SignalOutput);
+				app.Form.Close();
+				Assert.Equal(1, app.Device->SignalOutput);
+			}
+		}
+
+		[Fact]
 		public void SaysSoWithoutADevice()
 		{
 			using (App app = new App(false))
