@@ -22,8 +22,8 @@ namespace EncodeFiles
 					labelStatus.Text = "已连接";
 					LoadSettings();
 					timerValueUpdate.Enabled = true;
-					RE1_Recorder.SetOutputDevice(m_recoder, device);
-					RefershRecordList();
+					RE1_Recorder.SetOutputDevice(m_recorder, device);
+					RefreshRecordList();
 				}
 			}
 			else if (RE1.IsConnected(m_selectedDevice) == 0)
@@ -33,7 +33,7 @@ namespace EncodeFiles
 				txbModel.Text = "";
 				txbSN.Text = "";
 				timerValueUpdate.Enabled = false;
-				RE1_Recorder.SetOutputDevice(m_recoder, null);
+				RE1_Recorder.SetOutputDevice(m_recorder, null);
 			}
 		}
 

@@ -10,10 +10,10 @@ namespace EncodeFiles
 		/// </summary>
 		private unsafe byte[] SaveRecords(int index)
 		{
-			byte[] array = new byte[RE1_Recorder.GetUsedSpace(m_recoder, index)];
+			byte[] array = new byte[RE1_Recorder.GetUsedSpace(m_recorder, index)];
 			fixed (byte* ptr = array)
 			{
-				RE1_Recorder.SaveRecords(m_recoder, index, ptr);
+				RE1_Recorder.SaveRecords(m_recorder, index, ptr);
 			}
 			return array;
 		}
@@ -26,18 +26,18 @@ namespace EncodeFiles
 		{
 			fixed (byte* ptr = data)
 			{
-				if (RE1_Recorder.LoadRecords(m_recoder, ptr, data.Length, append) == 0)
+				if (RE1_Recorder.LoadRecords(m_recorder, ptr, data.Length, append) == 0)
 				{
 					setErrorMessage(error);
 				}
 			}
-			RefershRecordList();
+			RefreshRecordList();
 		}
 
 		private void SaveDatabase(string fileName, int index)
 		{
 			File.WriteAllBytes(fileName, SaveRecords(index));
-			RefershRecordList();
+			RefreshRecordList();
 		}
 
 		private void btnSave_Click(object sender, System.EventArgs e)
@@ -58,17 +58,17 @@ namespace EncodeFiles
 
 		private unsafe void btnExport_Click(object sender, System.EventArgs e)
 		{
-			if (RE1_Recorder.GetSelectedIndex(m_recoder) == -1)
+			if (RE1_Recorder.GetSelectedIndex(m_recorder) == -1)
 			{
 				setErrorMessage("请选择动作");
 			}
 			else if (saveFileDialog1.ShowDialog() == DialogResult.OK)
 			{
-				SaveDatabase(saveFileDialog1.FileName, RE1_Recorder.GetSelectedIndex(m_recoder));
+				SaveDatabase(saveFileDialog1.FileName, RE1_Recorder.GetSelectedIndex(m_recorder));
 			}
 		}
 
-		private void btnInport_Click(object sender, System.EventArgs e)
+		private void btnImport_Click(object sender, System.EventArgs e)
 		{
 			if (openFileDialog.ShowDialog() == DialogResult.OK)
 			{
@@ -93,7 +93,7 @@ namespace EncodeFiles
 			{
 				RE1.WriteStorage(m_selectedDevice, ptr, array.Length);
 			}
-			RefershRecordList();
+			RefreshRecordList();
 		}
 
 		private unsafe void btnUpload_Click(object sender, System.EventArgs e)

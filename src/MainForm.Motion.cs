@@ -13,13 +13,13 @@ namespace EncodeFiles
 		private unsafe void timerSampling_Tick(object sender, System.EventArgs e)
 		{
 			TrackBar[] array = new TrackBar[6] { tbCHA, tbCHB, tbCHC, tbCHD, tbCHE, tbCHF };
-			RE1_Recorder.Sample(m_recoder);
+			RE1_Recorder.Sample(m_recorder);
 			for (int i = 0; i < 6; i++)
 			{
-				array[i].Value = RE1_Recorder.GetValue(m_recoder, i);
+				array[i].Value = RE1_Recorder.GetValue(m_recorder, i);
 				if (cbSync.Checked && m_selectedDevice != null)
 				{
-					RE1.SetChannelOutput(m_selectedDevice, (byte)i, RE1_Recorder.GetValue(m_recoder, i));
+					RE1.SetChannelOutput(m_selectedDevice, (byte)i, RE1_Recorder.GetValue(m_recorder, i));
 				}
 			}
 		}
@@ -29,7 +29,7 @@ namespace EncodeFiles
 		/// </summary>
 		private unsafe void SetChannelValue(int channel, TrackBar bar)
 		{
-			RE1_Recorder.SetValue(m_recoder, channel, (ushort)bar.Value);
+			RE1_Recorder.SetValue(m_recorder, channel, (ushort)bar.Value);
 			if (cbSync.Checked && m_selectedDevice != null)
 			{
 				RE1.SetChannelOutput(m_selectedDevice, (byte)channel, (ushort)bar.Value);
@@ -68,15 +68,15 @@ namespace EncodeFiles
 
 		private unsafe void btnRecord_Click(object sender, System.EventArgs e)
 		{
-			if (RE1_Recorder.GetState(m_recoder) == 1)
+			if (RE1_Recorder.GetState(m_recorder) == 1)
 			{
-				RE1_Recorder.StopRecord(m_recoder);
+				RE1_Recorder.StopRecord(m_recorder);
 				btnRecord.Text = "开始录制";
 				btnPlay.Enabled = true;
 				btnDeleteRecord.Enabled = true;
-				RefershRecordList();
+				RefreshRecordList();
 			}
-			else if (RE1_Recorder.StartRecord(m_recoder) != 0)
+			else if (RE1_Recorder.StartRecord(m_recorder) != 0)
 			{
 				btnRecord.Text = "结束录制";
 				btnPlay.Enabled = false;
@@ -88,9 +88,9 @@ namespace EncodeFiles
 			}
 		}
 
-		private unsafe string ForamtRecordListItem(int index)
+		private unsafe string FormatRecordListItem(int index)
 		{
-			RE1_Record* record = RE1_Recorder.GetRecord(m_recoder, index);
+			RE1_Record* record = RE1_Recorder.GetRecord(m_recorder, index);
 			return string.Format("{0}. {1}  {2}帧  {3}-{4}", index + 1, RE1_Recorder.GetRecordName(record), record->Length / 12, record->DataStart / 12, record->DataEnd / 12);
 		}
 
@@ -100,8 +100,8 @@ namespace EncodeFiles
 		/// </summary>
 		private unsafe void lbRecordList_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			RE1_Recorder.SetSelectedIndex(m_recoder, lbRecordList.SelectedIndex);
-			RE1_Record* record = RE1_Recorder.GetRecord(m_recoder, lbRecordList.SelectedIndex);
+			RE1_Recorder.SetSelectedIndex(m_recorder, lbRecordList.SelectedIndex);
+			RE1_Record* record = RE1_Recorder.GetRecord(m_recorder, lbRecordList.SelectedIndex);
 			m_isLoading = 1;
 			if (record != null)
 			{
@@ -134,7 +134,7 @@ namespace EncodeFiles
 
 		private unsafe void tbRecordName_Leave(object sender, System.EventArgs e)
 		{
-			RE1_Record* record = RE1_Recorder.GetRecord(m_recoder, RE1_Recorder.GetSelectedIndex(m_recoder));
+			RE1_Record* record = RE1_Recorder.GetRecord(m_recorder, RE1_Recorder.GetSelectedIndex(m_recorder));
 			if (record == null)
 			{
 				return;
@@ -156,7 +156,7 @@ namespace EncodeFiles
 		private unsafe void LoadCH()
 		{
 			Label[] array = new Label[6] { lbMappingCH1, lbMappingCH2, lbMappingCH3, lbMappingCH4, lbMappingCH5, lbMappingCH6 };
-			RE1_Record* record = RE1_Recorder.GetRecord(m_recoder, RE1_Recorder.GetSelectedIndex(m_recoder));
+			RE1_Record* record = RE1_Recorder.GetRecord(m_recorder, RE1_Recorder.GetSelectedIndex(m_recorder));
 			for (int i = 0; i < 6; i++)
 			{
 				if (record != null)
@@ -174,7 +174,7 @@ namespace EncodeFiles
 		private unsafe void UpdateDataView()
 		{
 			Color[] array = new Color[6] { Color.Red, Color.Lime, Color.DodgerBlue, Color.Yellow, Color.Cyan, Color.Magenta };
-			RE1_Record* record = RE1_Recorder.GetRecord(m_recoder, RE1_Recorder.GetSelectedIndex(m_recoder));
+			RE1_Record* record = RE1_Recorder.GetRecord(m_recorder, RE1_Recorder.GetSelectedIndex(m_recorder));
 			ClearDataView();
 			if (record == null || record->Length < 24)
 			{
@@ -223,7 +223,7 @@ namespace EncodeFiles
 		/// </summary>
 		private unsafe void UpdateTriggerSignal()
 		{
-			RE1_Record* record = RE1_Recorder.GetRecord(m_recoder, RE1_Recorder.GetSelectedIndex(m_recoder));
+			RE1_Record* record = RE1_Recorder.GetRecord(m_recorder, RE1_Recorder.GetSelectedIndex(m_recorder));
 			if (m_isLoading != 0 || record == null)
 			{
 				return;
@@ -237,7 +237,7 @@ namespace EncodeFiles
 		/// </summary>
 		private unsafe void timerTriggerSignal_Tick(object sender, System.EventArgs e)
 		{
-			RE1_Recorder.TriggerSignal(m_recoder, (byte)Math.Max(cbRecordSigSSRC.SelectedIndex, 0), (ushort)tbCurrSSRC.Value);
+			RE1_Recorder.TriggerSignal(m_recorder, (byte)Math.Max(cbRecordSigSSRC.SelectedIndex, 0), (ushort)tbCurrSSRC.Value);
 		}
 
 		/// <summary>

@@ -10,11 +10,11 @@ namespace EncodeFiles
 		public unsafe MainForm()
 		{
 			InitializeComponent();
-			m_recoder = RE1_Recorder.Create();
-			int num = RE1_Recorder.GetSampleDeviceCount(m_recoder);
+			m_recorder = RE1_Recorder.Create();
+			int num = RE1_Recorder.GetSampleDeviceCount(m_recorder);
 			for (int i = 0; i < num; i++)
 			{
-				cbSimpleDevices.Items.Add(XRStringToString(RE1_Recorder.GetSampleDeviceName(m_recoder, i)));
+				cbSampleDevices.Items.Add(XRStringToString(RE1_Recorder.GetSampleDeviceName(m_recorder, i)));
 			}
 		}
 
@@ -33,10 +33,10 @@ namespace EncodeFiles
 			{
 				components.Dispose();
 			}
-			if (m_recoder != null)
+			if (m_recorder != null)
 			{
-				RE1_Recorder.Free(m_recoder);
-				m_recoder = null;
+				RE1_Recorder.Free(m_recorder);
+				m_recorder = null;
 			}
 			m_selectedDevice = null;
 		}

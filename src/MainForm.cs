@@ -216,7 +216,7 @@ namespace EncodeFiles
 
 		private Button btnUpload;
 
-		private Button btnInport;
+		private Button btnImport;
 
 		private Button btnExport;
 
@@ -240,7 +240,7 @@ namespace EncodeFiles
 
 		private Label label11;
 
-		private ComboBox simpleDeviceType;
+		private ComboBox sampleDeviceType;
 
 		private TrackBar tbRecordDataEnd;
 
@@ -272,25 +272,25 @@ namespace EncodeFiles
 
 		private Button btnRecord;
 
-		private ComboBox cbSimpleDevices;
+		private ComboBox cbSampleDevices;
 
-		private CheckBox cbSimpleCHF;
+		private CheckBox cbSampleCHF;
 
 		private TrackBar tbCHD;
 
-		private CheckBox cbSimpleCHE;
+		private CheckBox cbSampleCHE;
 
-		private CheckBox cbSimpleCHA;
+		private CheckBox cbSampleCHA;
 
-		private CheckBox cbSimpleCHD;
+		private CheckBox cbSampleCHD;
 
 		private TrackBar tbCHA;
 
-		private CheckBox cbSimpleCHC;
+		private CheckBox cbSampleCHC;
 
 		private TrackBar tbCHB;
 
-		private CheckBox cbSimpleCHB;
+		private CheckBox cbSampleCHB;
 
 		private TrackBar tbCHC;
 
@@ -326,7 +326,7 @@ namespace EncodeFiles
 
 		private long m_errMsgKeep;
 
-		private unsafe RE1_Recorder* m_recoder;
+		private unsafe RE1_Recorder* m_recorder;
 
 		private void InitializeComponent()
 		{
@@ -362,7 +362,7 @@ namespace EncodeFiles
 			this.tbRecordName = new System.Windows.Forms.TextBox();
 			this.btnDownload = new System.Windows.Forms.Button();
 			this.btnUpload = new System.Windows.Forms.Button();
-			this.btnInport = new System.Windows.Forms.Button();
+			this.btnImport = new System.Windows.Forms.Button();
 			this.btnExport = new System.Windows.Forms.Button();
 			this.btnLoad = new System.Windows.Forms.Button();
 			this.btnSave = new System.Windows.Forms.Button();
@@ -374,7 +374,7 @@ namespace EncodeFiles
 			this.label20 = new System.Windows.Forms.Label();
 			this.label12 = new System.Windows.Forms.Label();
 			this.label11 = new System.Windows.Forms.Label();
-			this.simpleDeviceType = new System.Windows.Forms.ComboBox();
+			this.sampleDeviceType = new System.Windows.Forms.ComboBox();
 			this.tbRecordDataEnd = new System.Windows.Forms.TrackBar();
 			this.pbDataView = new System.Windows.Forms.PictureBox();
 			this.lbMappingCH6 = new System.Windows.Forms.Label();
@@ -390,16 +390,16 @@ namespace EncodeFiles
 			this.tbRecordDataStart = new System.Windows.Forms.TrackBar();
 			this.btnPlay = new System.Windows.Forms.Button();
 			this.btnRecord = new System.Windows.Forms.Button();
-			this.cbSimpleDevices = new System.Windows.Forms.ComboBox();
-			this.cbSimpleCHF = new System.Windows.Forms.CheckBox();
+			this.cbSampleDevices = new System.Windows.Forms.ComboBox();
+			this.cbSampleCHF = new System.Windows.Forms.CheckBox();
 			this.tbCHD = new System.Windows.Forms.TrackBar();
-			this.cbSimpleCHE = new System.Windows.Forms.CheckBox();
-			this.cbSimpleCHA = new System.Windows.Forms.CheckBox();
-			this.cbSimpleCHD = new System.Windows.Forms.CheckBox();
+			this.cbSampleCHE = new System.Windows.Forms.CheckBox();
+			this.cbSampleCHA = new System.Windows.Forms.CheckBox();
+			this.cbSampleCHD = new System.Windows.Forms.CheckBox();
 			this.tbCHA = new System.Windows.Forms.TrackBar();
-			this.cbSimpleCHC = new System.Windows.Forms.CheckBox();
+			this.cbSampleCHC = new System.Windows.Forms.CheckBox();
 			this.tbCHB = new System.Windows.Forms.TrackBar();
-			this.cbSimpleCHB = new System.Windows.Forms.CheckBox();
+			this.cbSampleCHB = new System.Windows.Forms.CheckBox();
 			this.tbCHC = new System.Windows.Forms.TrackBar();
 			this.tbCHF = new System.Windows.Forms.TrackBar();
 			this.tbCHE = new System.Windows.Forms.TrackBar();
@@ -568,7 +568,7 @@ namespace EncodeFiles
 			this.tabPage2.Controls.Add(this.tbRecordName);
 			this.tabPage2.Controls.Add(this.btnDownload);
 			this.tabPage2.Controls.Add(this.btnUpload);
-			this.tabPage2.Controls.Add(this.btnInport);
+			this.tabPage2.Controls.Add(this.btnImport);
 			this.tabPage2.Controls.Add(this.btnExport);
 			this.tabPage2.Controls.Add(this.btnLoad);
 			this.tabPage2.Controls.Add(this.btnSave);
@@ -580,7 +580,7 @@ namespace EncodeFiles
 			this.tabPage2.Controls.Add(this.label20);
 			this.tabPage2.Controls.Add(this.label12);
 			this.tabPage2.Controls.Add(this.label11);
-			this.tabPage2.Controls.Add(this.simpleDeviceType);
+			this.tabPage2.Controls.Add(this.sampleDeviceType);
 			this.tabPage2.Controls.Add(this.tbRecordDataEnd);
 			this.tabPage2.Controls.Add(this.pbDataView);
 			this.tabPage2.Controls.Add(this.lbMappingCH6);
@@ -596,16 +596,16 @@ namespace EncodeFiles
 			this.tabPage2.Controls.Add(this.tbRecordDataStart);
 			this.tabPage2.Controls.Add(this.btnPlay);
 			this.tabPage2.Controls.Add(this.btnRecord);
-			this.tabPage2.Controls.Add(this.cbSimpleDevices);
-			this.tabPage2.Controls.Add(this.cbSimpleCHF);
+			this.tabPage2.Controls.Add(this.cbSampleDevices);
+			this.tabPage2.Controls.Add(this.cbSampleCHF);
 			this.tabPage2.Controls.Add(this.tbCHD);
-			this.tabPage2.Controls.Add(this.cbSimpleCHE);
-			this.tabPage2.Controls.Add(this.cbSimpleCHA);
-			this.tabPage2.Controls.Add(this.cbSimpleCHD);
+			this.tabPage2.Controls.Add(this.cbSampleCHE);
+			this.tabPage2.Controls.Add(this.cbSampleCHA);
+			this.tabPage2.Controls.Add(this.cbSampleCHD);
 			this.tabPage2.Controls.Add(this.tbCHA);
-			this.tabPage2.Controls.Add(this.cbSimpleCHC);
+			this.tabPage2.Controls.Add(this.cbSampleCHC);
 			this.tabPage2.Controls.Add(this.tbCHB);
-			this.tabPage2.Controls.Add(this.cbSimpleCHB);
+			this.tabPage2.Controls.Add(this.cbSampleCHB);
 			this.tabPage2.Controls.Add(this.tbCHC);
 			this.tabPage2.Controls.Add(this.tbCHF);
 			this.tabPage2.Controls.Add(this.tbCHE);
@@ -721,7 +721,7 @@ namespace EncodeFiles
 			this.btnTriggerSignal.TabIndex = 134;
 			this.btnTriggerSignal.Text = "测试动作触发";
 			this.btnTriggerSignal.UseVisualStyleBackColor = true;
-			this.btnTriggerSignal.Click += new System.EventHandler(button1_Click);
+			this.btnTriggerSignal.Click += new System.EventHandler(btnTriggerSignal_Click);
 			this.cbRecordSigSSRC.BackColor = System.Drawing.Color.FromArgb(50, 50, 50);
 			this.cbRecordSigSSRC.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.cbRecordSigSSRC.ForeColor = System.Drawing.Color.White;
@@ -731,7 +731,7 @@ namespace EncodeFiles
 			this.cbRecordSigSSRC.Name = "cbRecordSigSSRC";
 			this.cbRecordSigSSRC.Size = new System.Drawing.Size(51, 20);
 			this.cbRecordSigSSRC.TabIndex = 133;
-			this.cbRecordSigSSRC.SelectedIndexChanged += new System.EventHandler(comboBox1_SelectedIndexChanged_1);
+			this.cbRecordSigSSRC.SelectedIndexChanged += new System.EventHandler(cbRecordSigSSRC_SelectedIndexChanged);
 			this.cbSigParam5.AutoSize = true;
 			this.cbSigParam5.Location = new System.Drawing.Point(692, 372);
 			this.cbSigParam5.Name = "cbSigParam5";
@@ -790,13 +790,13 @@ namespace EncodeFiles
 			this.btnUpload.Text = "从设备上传";
 			this.btnUpload.UseVisualStyleBackColor = true;
 			this.btnUpload.Click += new System.EventHandler(btnUpload_Click);
-			this.btnInport.Location = new System.Drawing.Point(806, 108);
-			this.btnInport.Name = "btnInport";
-			this.btnInport.Size = new System.Drawing.Size(75, 23);
-			this.btnInport.TabIndex = 123;
-			this.btnInport.Text = "从文件导入";
-			this.btnInport.UseVisualStyleBackColor = true;
-			this.btnInport.Click += new System.EventHandler(btnInport_Click);
+			this.btnImport.Location = new System.Drawing.Point(806, 108);
+			this.btnImport.Name = "btnImport";
+			this.btnImport.Size = new System.Drawing.Size(75, 23);
+			this.btnImport.TabIndex = 123;
+			this.btnImport.Text = "从文件导入";
+			this.btnImport.UseVisualStyleBackColor = true;
+			this.btnImport.Click += new System.EventHandler(btnImport_Click);
 			this.btnExport.Location = new System.Drawing.Point(806, 79);
 			this.btnExport.Name = "btnExport";
 			this.btnExport.Size = new System.Drawing.Size(75, 23);
@@ -874,17 +874,17 @@ namespace EncodeFiles
 			this.label11.Size = new System.Drawing.Size(29, 12);
 			this.label11.TabIndex = 112;
 			this.label11.Text = "起点";
-			this.simpleDeviceType.BackColor = System.Drawing.Color.FromArgb(50, 50, 50);
-			this.simpleDeviceType.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.simpleDeviceType.ForeColor = System.Drawing.Color.White;
-			this.simpleDeviceType.FormattingEnabled = true;
-			this.simpleDeviceType.Items.AddRange(new object[3] { "X2采集设备", "X4采集设备", "X6采集设备" });
-			this.simpleDeviceType.Location = new System.Drawing.Point(308, 19);
-			this.simpleDeviceType.Name = "simpleDeviceType";
-			this.simpleDeviceType.Size = new System.Drawing.Size(85, 20);
-			this.simpleDeviceType.TabIndex = 111;
-			this.simpleDeviceType.Text = "请选择类型";
-			this.simpleDeviceType.SelectedIndexChanged += new System.EventHandler(simpleDeviceType_SelectedIndexChanged);
+			this.sampleDeviceType.BackColor = System.Drawing.Color.FromArgb(50, 50, 50);
+			this.sampleDeviceType.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.sampleDeviceType.ForeColor = System.Drawing.Color.White;
+			this.sampleDeviceType.FormattingEnabled = true;
+			this.sampleDeviceType.Items.AddRange(new object[3] { "X2采集设备", "X4采集设备", "X6采集设备" });
+			this.sampleDeviceType.Location = new System.Drawing.Point(308, 19);
+			this.sampleDeviceType.Name = "sampleDeviceType";
+			this.sampleDeviceType.Size = new System.Drawing.Size(85, 20);
+			this.sampleDeviceType.TabIndex = 111;
+			this.sampleDeviceType.Text = "请选择类型";
+			this.sampleDeviceType.SelectedIndexChanged += new System.EventHandler(sampleDeviceType_SelectedIndexChanged);
 			this.tbRecordDataEnd.Location = new System.Drawing.Point(442, 316);
 			this.tbRecordDataEnd.Name = "tbRecordDataEnd";
 			this.tbRecordDataEnd.Size = new System.Drawing.Size(361, 45);
@@ -981,7 +981,7 @@ namespace EncodeFiles
 			this.tbRecordDataStart.Name = "tbRecordDataStart";
 			this.tbRecordDataStart.Size = new System.Drawing.Size(361, 45);
 			this.tbRecordDataStart.TabIndex = 96;
-			this.tbRecordDataStart.Scroll += new System.EventHandler(trackBar1_Scroll);
+			this.tbRecordDataStart.Scroll += new System.EventHandler(tbRecordDataStart_Scroll);
 			this.btnPlay.Location = new System.Drawing.Point(640, 129);
 			this.btnPlay.Name = "btnPlay";
 			this.btnPlay.Size = new System.Drawing.Size(75, 23);
@@ -996,88 +996,88 @@ namespace EncodeFiles
 			this.btnRecord.Text = "开始录制";
 			this.btnRecord.UseVisualStyleBackColor = true;
 			this.btnRecord.Click += new System.EventHandler(btnRecord_Click);
-			this.cbSimpleDevices.BackColor = System.Drawing.Color.FromArgb(50, 50, 50);
-			this.cbSimpleDevices.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.cbSimpleDevices.ForeColor = System.Drawing.Color.White;
-			this.cbSimpleDevices.FormattingEnabled = true;
-			this.cbSimpleDevices.Location = new System.Drawing.Point(82, 19);
-			this.cbSimpleDevices.Name = "cbSimpleDevices";
-			this.cbSimpleDevices.Size = new System.Drawing.Size(220, 20);
-			this.cbSimpleDevices.TabIndex = 89;
-			this.cbSimpleDevices.Text = "请选择设备";
-			this.cbSimpleDevices.SelectedIndexChanged += new System.EventHandler(cbSimpleDevices_SelectedIndexChanged);
-			this.cbSimpleCHF.AutoSize = true;
-			this.cbSimpleCHF.ForeColor = System.Drawing.Color.FromArgb(225, 225, 225);
-			this.cbSimpleCHF.Location = new System.Drawing.Point(352, 397);
-			this.cbSimpleCHF.Name = "cbSimpleCHF";
-			this.cbSimpleCHF.Size = new System.Drawing.Size(48, 16);
-			this.cbSimpleCHF.TabIndex = 93;
-			this.cbSimpleCHF.Text = "采集";
-			this.cbSimpleCHF.UseVisualStyleBackColor = true;
-			this.cbSimpleCHF.CheckedChanged += new System.EventHandler(cbSimpleCHF_CheckedChanged);
+			this.cbSampleDevices.BackColor = System.Drawing.Color.FromArgb(50, 50, 50);
+			this.cbSampleDevices.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.cbSampleDevices.ForeColor = System.Drawing.Color.White;
+			this.cbSampleDevices.FormattingEnabled = true;
+			this.cbSampleDevices.Location = new System.Drawing.Point(82, 19);
+			this.cbSampleDevices.Name = "cbSampleDevices";
+			this.cbSampleDevices.Size = new System.Drawing.Size(220, 20);
+			this.cbSampleDevices.TabIndex = 89;
+			this.cbSampleDevices.Text = "请选择设备";
+			this.cbSampleDevices.SelectedIndexChanged += new System.EventHandler(cbSampleDevices_SelectedIndexChanged);
+			this.cbSampleCHF.AutoSize = true;
+			this.cbSampleCHF.ForeColor = System.Drawing.Color.FromArgb(225, 225, 225);
+			this.cbSampleCHF.Location = new System.Drawing.Point(352, 397);
+			this.cbSampleCHF.Name = "cbSampleCHF";
+			this.cbSampleCHF.Size = new System.Drawing.Size(48, 16);
+			this.cbSampleCHF.TabIndex = 93;
+			this.cbSampleCHF.Text = "采集";
+			this.cbSampleCHF.UseVisualStyleBackColor = true;
+			this.cbSampleCHF.CheckedChanged += new System.EventHandler(cbSampleCHF_CheckedChanged);
 			this.tbCHD.Location = new System.Drawing.Point(43, 269);
 			this.tbCHD.Maximum = 65535;
 			this.tbCHD.Name = "tbCHD";
 			this.tbCHD.Size = new System.Drawing.Size(303, 45);
 			this.tbCHD.TabIndex = 86;
 			this.tbCHD.Scroll += new System.EventHandler(tbCHD_Scroll);
-			this.cbSimpleCHE.AutoSize = true;
-			this.cbSimpleCHE.ForeColor = System.Drawing.Color.FromArgb(225, 225, 225);
-			this.cbSimpleCHE.Location = new System.Drawing.Point(352, 337);
-			this.cbSimpleCHE.Name = "cbSimpleCHE";
-			this.cbSimpleCHE.Size = new System.Drawing.Size(48, 16);
-			this.cbSimpleCHE.TabIndex = 92;
-			this.cbSimpleCHE.Text = "采集";
-			this.cbSimpleCHE.UseVisualStyleBackColor = true;
-			this.cbSimpleCHE.CheckedChanged += new System.EventHandler(cbSimpleCHE_CheckedChanged);
-			this.cbSimpleCHA.AutoSize = true;
-			this.cbSimpleCHA.ForeColor = System.Drawing.Color.FromArgb(225, 225, 225);
-			this.cbSimpleCHA.Location = new System.Drawing.Point(352, 97);
-			this.cbSimpleCHA.Name = "cbSimpleCHA";
-			this.cbSimpleCHA.Size = new System.Drawing.Size(48, 16);
-			this.cbSimpleCHA.TabIndex = 82;
-			this.cbSimpleCHA.Text = "采集";
-			this.cbSimpleCHA.UseVisualStyleBackColor = true;
-			this.cbSimpleCHA.CheckedChanged += new System.EventHandler(cbSimpleCHA_CheckedChanged);
-			this.cbSimpleCHD.AutoSize = true;
-			this.cbSimpleCHD.ForeColor = System.Drawing.Color.FromArgb(225, 225, 225);
-			this.cbSimpleCHD.Location = new System.Drawing.Point(352, 277);
-			this.cbSimpleCHD.Name = "cbSimpleCHD";
-			this.cbSimpleCHD.Size = new System.Drawing.Size(48, 16);
-			this.cbSimpleCHD.TabIndex = 91;
-			this.cbSimpleCHD.Text = "采集";
-			this.cbSimpleCHD.UseVisualStyleBackColor = true;
-			this.cbSimpleCHD.CheckedChanged += new System.EventHandler(cbSimpleCHD_CheckedChanged);
+			this.cbSampleCHE.AutoSize = true;
+			this.cbSampleCHE.ForeColor = System.Drawing.Color.FromArgb(225, 225, 225);
+			this.cbSampleCHE.Location = new System.Drawing.Point(352, 337);
+			this.cbSampleCHE.Name = "cbSampleCHE";
+			this.cbSampleCHE.Size = new System.Drawing.Size(48, 16);
+			this.cbSampleCHE.TabIndex = 92;
+			this.cbSampleCHE.Text = "采集";
+			this.cbSampleCHE.UseVisualStyleBackColor = true;
+			this.cbSampleCHE.CheckedChanged += new System.EventHandler(cbSampleCHE_CheckedChanged);
+			this.cbSampleCHA.AutoSize = true;
+			this.cbSampleCHA.ForeColor = System.Drawing.Color.FromArgb(225, 225, 225);
+			this.cbSampleCHA.Location = new System.Drawing.Point(352, 97);
+			this.cbSampleCHA.Name = "cbSampleCHA";
+			this.cbSampleCHA.Size = new System.Drawing.Size(48, 16);
+			this.cbSampleCHA.TabIndex = 82;
+			this.cbSampleCHA.Text = "采集";
+			this.cbSampleCHA.UseVisualStyleBackColor = true;
+			this.cbSampleCHA.CheckedChanged += new System.EventHandler(cbSampleCHA_CheckedChanged);
+			this.cbSampleCHD.AutoSize = true;
+			this.cbSampleCHD.ForeColor = System.Drawing.Color.FromArgb(225, 225, 225);
+			this.cbSampleCHD.Location = new System.Drawing.Point(352, 277);
+			this.cbSampleCHD.Name = "cbSampleCHD";
+			this.cbSampleCHD.Size = new System.Drawing.Size(48, 16);
+			this.cbSampleCHD.TabIndex = 91;
+			this.cbSampleCHD.Text = "采集";
+			this.cbSampleCHD.UseVisualStyleBackColor = true;
+			this.cbSampleCHD.CheckedChanged += new System.EventHandler(cbSampleCHD_CheckedChanged);
 			this.tbCHA.Location = new System.Drawing.Point(43, 89);
 			this.tbCHA.Maximum = 65535;
 			this.tbCHA.Name = "tbCHA";
 			this.tbCHA.Size = new System.Drawing.Size(303, 45);
 			this.tbCHA.TabIndex = 83;
 			this.tbCHA.Scroll += new System.EventHandler(tbCHA_Scroll);
-			this.cbSimpleCHC.AutoSize = true;
-			this.cbSimpleCHC.ForeColor = System.Drawing.Color.FromArgb(225, 225, 225);
-			this.cbSimpleCHC.Location = new System.Drawing.Point(352, 217);
-			this.cbSimpleCHC.Name = "cbSimpleCHC";
-			this.cbSimpleCHC.Size = new System.Drawing.Size(48, 16);
-			this.cbSimpleCHC.TabIndex = 90;
-			this.cbSimpleCHC.Text = "采集";
-			this.cbSimpleCHC.UseVisualStyleBackColor = true;
-			this.cbSimpleCHC.CheckedChanged += new System.EventHandler(cbSimpleCHC_CheckedChanged);
+			this.cbSampleCHC.AutoSize = true;
+			this.cbSampleCHC.ForeColor = System.Drawing.Color.FromArgb(225, 225, 225);
+			this.cbSampleCHC.Location = new System.Drawing.Point(352, 217);
+			this.cbSampleCHC.Name = "cbSampleCHC";
+			this.cbSampleCHC.Size = new System.Drawing.Size(48, 16);
+			this.cbSampleCHC.TabIndex = 90;
+			this.cbSampleCHC.Text = "采集";
+			this.cbSampleCHC.UseVisualStyleBackColor = true;
+			this.cbSampleCHC.CheckedChanged += new System.EventHandler(cbSampleCHC_CheckedChanged);
 			this.tbCHB.Location = new System.Drawing.Point(43, 149);
 			this.tbCHB.Maximum = 65535;
 			this.tbCHB.Name = "tbCHB";
 			this.tbCHB.Size = new System.Drawing.Size(303, 45);
 			this.tbCHB.TabIndex = 84;
 			this.tbCHB.Scroll += new System.EventHandler(tbCHB_Scroll);
-			this.cbSimpleCHB.AutoSize = true;
-			this.cbSimpleCHB.ForeColor = System.Drawing.Color.FromArgb(225, 225, 225);
-			this.cbSimpleCHB.Location = new System.Drawing.Point(352, 157);
-			this.cbSimpleCHB.Name = "cbSimpleCHB";
-			this.cbSimpleCHB.Size = new System.Drawing.Size(48, 16);
-			this.cbSimpleCHB.TabIndex = 83;
-			this.cbSimpleCHB.Text = "采集";
-			this.cbSimpleCHB.UseVisualStyleBackColor = true;
-			this.cbSimpleCHB.CheckedChanged += new System.EventHandler(cbSimpleCHB_CheckedChanged);
+			this.cbSampleCHB.AutoSize = true;
+			this.cbSampleCHB.ForeColor = System.Drawing.Color.FromArgb(225, 225, 225);
+			this.cbSampleCHB.Location = new System.Drawing.Point(352, 157);
+			this.cbSampleCHB.Name = "cbSampleCHB";
+			this.cbSampleCHB.Size = new System.Drawing.Size(48, 16);
+			this.cbSampleCHB.TabIndex = 83;
+			this.cbSampleCHB.Text = "采集";
+			this.cbSampleCHB.UseVisualStyleBackColor = true;
+			this.cbSampleCHB.CheckedChanged += new System.EventHandler(cbSampleCHB_CheckedChanged);
 			this.tbCHC.Location = new System.Drawing.Point(43, 209);
 			this.tbCHC.Maximum = 65535;
 			this.tbCHC.Name = "tbCHC";
@@ -1804,14 +1804,14 @@ namespace EncodeFiles
 		/// Picking a sample source starts sampling and stops any playback timer before the recorder
 		/// switches devices.
 		/// </summary>
-		private unsafe void cbSimpleDevices_SelectedIndexChanged(object sender, System.EventArgs e)
+		private unsafe void cbSampleDevices_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			timerSampling.Enabled = true;
 			timerPlay.Enabled = false;
-			RE1_Recorder.SelectSampleDevice(m_recoder, cbSimpleDevices.SelectedIndex);
+			RE1_Recorder.SelectSampleDevice(m_recorder, cbSampleDevices.SelectedIndex);
 		}
 
-		private unsafe void RefershRecordList()
+		private unsafe void RefreshRecordList()
 		{
 			lbRecordList.Items.Clear();
 			if (m_selectedDevice != null)
@@ -1820,13 +1820,13 @@ namespace EncodeFiles
 				// otherwise the previous maximum stays.
 				pbSpaceUsed.Maximum = (int)RE1.GetStorageSize(m_selectedDevice);
 			}
-			int num = RE1_Recorder.GetRecordCount(m_recoder);
+			int num = RE1_Recorder.GetRecordCount(m_recorder);
 			int num2 = 0;
 			if (num2 < num)
 			{
 				do
 				{
-					lbRecordList.Items.Add(ForamtRecordListItem(num2));
+					lbRecordList.Items.Add(FormatRecordListItem(num2));
 					num2++;
 				}
 				while (num2 < num);
@@ -1838,7 +1838,7 @@ namespace EncodeFiles
 			// the maximum, the bar is shown full instead.
 			try
 			{
-				pbSpaceUsed.Value = RE1_Recorder.GetUsedSpace(m_recoder, -1);
+				pbSpaceUsed.Value = RE1_Recorder.GetUsedSpace(m_recorder, -1);
 			}
 			catch (System.Exception)
 			{
@@ -1850,7 +1850,7 @@ namespace EncodeFiles
 		{
 			if (lbRecordList.SelectedIndex != -1)
 			{
-				lbRecordList.Items[lbRecordList.SelectedIndex] = ForamtRecordListItem(lbRecordList.SelectedIndex);
+				lbRecordList.Items[lbRecordList.SelectedIndex] = FormatRecordListItem(lbRecordList.SelectedIndex);
 			}
 		}
 
@@ -1859,7 +1859,7 @@ namespace EncodeFiles
 		/// </summary>
 		private unsafe void PlayStart()
 		{
-			RE1_Recorder.StartPlay(m_recoder);
+			RE1_Recorder.StartPlay(m_recorder);
 			btnPlay.Text = "结束播放";
 			btnRecord.Enabled = false;
 			btnDeleteRecord.Enabled = false;
@@ -1871,7 +1871,7 @@ namespace EncodeFiles
 		/// </summary>
 		private unsafe void btnPlay_Click(object sender, System.EventArgs e)
 		{
-			if (RE1_Recorder.GetState(m_recoder) == 2)
+			if (RE1_Recorder.GetState(m_recorder) == 2)
 			{
 				PlayStop();
 			}
@@ -1887,10 +1887,10 @@ namespace EncodeFiles
 		/// </summary>
 		private unsafe void btnDeleteRecord_Click(object sender, System.EventArgs e)
 		{
-			if (RE1_Recorder.GetSelectedIndex(m_recoder) != -1)
+			if (RE1_Recorder.GetSelectedIndex(m_recorder) != -1)
 			{
 				btnDeleteRecord.Enabled = true;
-				RE1_Recorder.DeleteSelectedRecord(m_recoder);
+				RE1_Recorder.DeleteSelectedRecord(m_recorder);
 			}
 			else
 			{
@@ -1898,7 +1898,7 @@ namespace EncodeFiles
 			}
 			tbRecordName.Text = "";
 			tbRecordName.Enabled = false;
-			RefershRecordList();
+			RefreshRecordList();
 		}
 
 		private void tbRecordName_TextChanged(object sender, System.EventArgs e)
@@ -1975,9 +1975,9 @@ namespace EncodeFiles
 			// the highlight colours act as the only selection state between clicks.
 			if (num != -1 && num2 != -1)
 			{
-				if (RE1_Recorder.GetSelectedIndex(m_recoder) != -1)
+				if (RE1_Recorder.GetSelectedIndex(m_recorder) != -1)
 				{
-					RE1_Recorder.SwapRecordChannels(RE1_Recorder.GetRecord(m_recoder, RE1_Recorder.GetSelectedIndex(m_recoder)), (byte)num, (byte)num2);
+					RE1_Recorder.SwapRecordChannels(RE1_Recorder.GetRecord(m_recorder, RE1_Recorder.GetSelectedIndex(m_recorder)), (byte)num, (byte)num2);
 				}
 				LoadCH();
 				UpdateDataView();
@@ -2066,11 +2066,11 @@ namespace EncodeFiles
 
 		private unsafe void PlayStop()
 		{
-			RE1_Recorder.StopPlay(m_recoder);
+			RE1_Recorder.StopPlay(m_recorder);
 			btnPlay.Text = "开始播放";
 			btnRecord.Enabled = true;
 			// Delete is re-enabled only when the recorder still has a selected record.
-			if (RE1_Recorder.GetSelectedIndex(m_recoder) != -1)
+			if (RE1_Recorder.GetSelectedIndex(m_recorder) != -1)
 			{
 				btnDeleteRecord.Enabled = true;
 			}
@@ -2087,7 +2087,7 @@ namespace EncodeFiles
 		/// </summary>
 		private unsafe void timerPlay_Tick(object sender, System.EventArgs e)
 		{
-			if (RE1_Recorder.GetState(m_recoder) == 0)
+			if (RE1_Recorder.GetState(m_recorder) == 0)
 			{
 				PlayStop();
 			}
@@ -2097,100 +2097,100 @@ namespace EncodeFiles
 		/// Uses the list box index rather than the recorder's selected index, so the two selections
 		/// are assumed to match.
 		/// </summary>
-		private unsafe void trackBar1_Scroll(object sender, System.EventArgs e)
+		private unsafe void tbRecordDataStart_Scroll(object sender, System.EventArgs e)
 		{
 			// The slider value is scaled by 12 before it is stored, so slider step 10 sets a start
 			// of 120. The end handler uses the same factor and the two must agree.
-			RE1_Recorder.SetRecordDataStart(RE1_Recorder.GetRecord(m_recoder, lbRecordList.SelectedIndex), (long)(tbRecordDataStart.Value * 12));
+			RE1_Recorder.SetRecordDataStart(RE1_Recorder.GetRecord(m_recorder, lbRecordList.SelectedIndex), (long)(tbRecordDataStart.Value * 12));
 			UpdateDataView();
 			UpdateSelectedItem();
 		}
 
 		private unsafe void tbRecordDataEnd_Scroll(object sender, System.EventArgs e)
 		{
-			RE1_Recorder.SetRecordDataEnd(RE1_Recorder.GetRecord(m_recoder, lbRecordList.SelectedIndex), (long)(tbRecordDataEnd.Value * 12));
+			RE1_Recorder.SetRecordDataEnd(RE1_Recorder.GetRecord(m_recorder, lbRecordList.SelectedIndex), (long)(tbRecordDataEnd.Value * 12));
 			UpdateDataView();
 			UpdateSelectedItem();
 		}
 
-		private unsafe void cbSimpleCHF_CheckedChanged(object sender, System.EventArgs e)
+		private unsafe void cbSampleCHF_CheckedChanged(object sender, System.EventArgs e)
 		{
-			RE1_Recorder.EnableChannelF(m_recoder, cbSimpleCHF.Checked ? ((byte)1) : ((byte)0));
+			RE1_Recorder.EnableChannelF(m_recorder, cbSampleCHF.Checked ? ((byte)1) : ((byte)0));
 		}
 
-		private unsafe void cbSimpleCHE_CheckedChanged(object sender, System.EventArgs e)
+		private unsafe void cbSampleCHE_CheckedChanged(object sender, System.EventArgs e)
 		{
-			RE1_Recorder.EnableChannelE(m_recoder, cbSimpleCHE.Checked ? ((byte)1) : ((byte)0));
+			RE1_Recorder.EnableChannelE(m_recorder, cbSampleCHE.Checked ? ((byte)1) : ((byte)0));
 		}
 
-		private unsafe void cbSimpleCHD_CheckedChanged(object sender, System.EventArgs e)
+		private unsafe void cbSampleCHD_CheckedChanged(object sender, System.EventArgs e)
 		{
-			RE1_Recorder.EnableChannelD(m_recoder, cbSimpleCHD.Checked ? ((byte)1) : ((byte)0));
+			RE1_Recorder.EnableChannelD(m_recorder, cbSampleCHD.Checked ? ((byte)1) : ((byte)0));
 		}
 
-		private unsafe void cbSimpleCHC_CheckedChanged(object sender, System.EventArgs e)
+		private unsafe void cbSampleCHC_CheckedChanged(object sender, System.EventArgs e)
 		{
-			RE1_Recorder.EnableChannelC(m_recoder, cbSimpleCHC.Checked ? ((byte)1) : ((byte)0));
+			RE1_Recorder.EnableChannelC(m_recorder, cbSampleCHC.Checked ? ((byte)1) : ((byte)0));
 		}
 
-		private unsafe void cbSimpleCHB_CheckedChanged(object sender, System.EventArgs e)
+		private unsafe void cbSampleCHB_CheckedChanged(object sender, System.EventArgs e)
 		{
-			RE1_Recorder.EnableChannelB(m_recoder, cbSimpleCHB.Checked ? ((byte)1) : ((byte)0));
+			RE1_Recorder.EnableChannelB(m_recorder, cbSampleCHB.Checked ? ((byte)1) : ((byte)0));
 		}
 
-		private unsafe void cbSimpleCHA_CheckedChanged(object sender, System.EventArgs e)
+		private unsafe void cbSampleCHA_CheckedChanged(object sender, System.EventArgs e)
 		{
-			RE1_Recorder.EnableChannelA(m_recoder, cbSimpleCHA.Checked ? ((byte)1) : ((byte)0));
+			RE1_Recorder.EnableChannelA(m_recorder, cbSampleCHA.Checked ? ((byte)1) : ((byte)0));
 		}
 
-		private unsafe void simpleDeviceType_SelectedIndexChanged(object sender, System.EventArgs e)
+		private unsafe void sampleDeviceType_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// Index 0 enables only C and D, index 1 enables A to D, and index 2 enables all six
 			// channels. Setting Checked also raises the checkbox handlers, so each channel is
 			// enabled twice with the same value.
-			switch (simpleDeviceType.SelectedIndex)
+			switch (sampleDeviceType.SelectedIndex)
 			{
 			case 0:
-				cbSimpleCHA.Checked = false;
-				RE1_Recorder.EnableChannelA(m_recoder, 0);
-				cbSimpleCHB.Checked = false;
-				RE1_Recorder.EnableChannelB(m_recoder, 0);
-				cbSimpleCHC.Checked = true;
-				RE1_Recorder.EnableChannelC(m_recoder, 1);
-				cbSimpleCHD.Checked = true;
-				RE1_Recorder.EnableChannelD(m_recoder, 1);
-				cbSimpleCHE.Checked = false;
-				RE1_Recorder.EnableChannelE(m_recoder, 0);
-				cbSimpleCHF.Checked = false;
-				RE1_Recorder.EnableChannelF(m_recoder, 0);
+				cbSampleCHA.Checked = false;
+				RE1_Recorder.EnableChannelA(m_recorder, 0);
+				cbSampleCHB.Checked = false;
+				RE1_Recorder.EnableChannelB(m_recorder, 0);
+				cbSampleCHC.Checked = true;
+				RE1_Recorder.EnableChannelC(m_recorder, 1);
+				cbSampleCHD.Checked = true;
+				RE1_Recorder.EnableChannelD(m_recorder, 1);
+				cbSampleCHE.Checked = false;
+				RE1_Recorder.EnableChannelE(m_recorder, 0);
+				cbSampleCHF.Checked = false;
+				RE1_Recorder.EnableChannelF(m_recorder, 0);
 				break;
 			case 1:
-				cbSimpleCHA.Checked = true;
-				RE1_Recorder.EnableChannelA(m_recoder, 1);
-				cbSimpleCHB.Checked = true;
-				RE1_Recorder.EnableChannelB(m_recoder, 1);
-				cbSimpleCHC.Checked = true;
-				RE1_Recorder.EnableChannelC(m_recoder, 1);
-				cbSimpleCHD.Checked = true;
-				RE1_Recorder.EnableChannelD(m_recoder, 1);
-				cbSimpleCHE.Checked = false;
-				RE1_Recorder.EnableChannelE(m_recoder, 0);
-				cbSimpleCHF.Checked = false;
-				RE1_Recorder.EnableChannelF(m_recoder, 0);
+				cbSampleCHA.Checked = true;
+				RE1_Recorder.EnableChannelA(m_recorder, 1);
+				cbSampleCHB.Checked = true;
+				RE1_Recorder.EnableChannelB(m_recorder, 1);
+				cbSampleCHC.Checked = true;
+				RE1_Recorder.EnableChannelC(m_recorder, 1);
+				cbSampleCHD.Checked = true;
+				RE1_Recorder.EnableChannelD(m_recorder, 1);
+				cbSampleCHE.Checked = false;
+				RE1_Recorder.EnableChannelE(m_recorder, 0);
+				cbSampleCHF.Checked = false;
+				RE1_Recorder.EnableChannelF(m_recorder, 0);
 				break;
 			case 2:
-				cbSimpleCHA.Checked = true;
-				RE1_Recorder.EnableChannelA(m_recoder, 1);
-				cbSimpleCHB.Checked = true;
-				RE1_Recorder.EnableChannelB(m_recoder, 1);
-				cbSimpleCHC.Checked = true;
-				RE1_Recorder.EnableChannelC(m_recoder, 1);
-				cbSimpleCHD.Checked = true;
-				RE1_Recorder.EnableChannelD(m_recoder, 1);
-				cbSimpleCHE.Checked = true;
-				RE1_Recorder.EnableChannelE(m_recoder, 1);
-				cbSimpleCHF.Checked = true;
-				RE1_Recorder.EnableChannelF(m_recoder, 1);
+				cbSampleCHA.Checked = true;
+				RE1_Recorder.EnableChannelA(m_recorder, 1);
+				cbSampleCHB.Checked = true;
+				RE1_Recorder.EnableChannelB(m_recorder, 1);
+				cbSampleCHC.Checked = true;
+				RE1_Recorder.EnableChannelC(m_recorder, 1);
+				cbSampleCHD.Checked = true;
+				RE1_Recorder.EnableChannelD(m_recorder, 1);
+				cbSampleCHE.Checked = true;
+				RE1_Recorder.EnableChannelE(m_recorder, 1);
+				cbSampleCHF.Checked = true;
+				RE1_Recorder.EnableChannelF(m_recorder, 1);
 				break;
 			}
 		}
@@ -2199,7 +2199,7 @@ namespace EncodeFiles
 		{
 		}
 
-		private void comboBox1_SelectedIndexChanged_1(object sender, System.EventArgs e)
+		private void cbRecordSigSSRC_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			UpdateTriggerSignal();
 		}
@@ -2233,7 +2233,7 @@ namespace EncodeFiles
 		/// The trigger test turns off the device's normal signal output while running and turns it
 		/// back on when stopped. Without a device, neither the recorder nor the timer is touched.
 		/// </summary>
-		private unsafe void button1_Click(object sender, System.EventArgs e)
+		private unsafe void btnTriggerSignal_Click(object sender, System.EventArgs e)
 		{
 			if (m_selectedDevice != null)
 			{
@@ -2245,7 +2245,7 @@ namespace EncodeFiles
 				}
 				else
 				{
-					RE1_Recorder.PrepareTriggerTest(m_recoder);
+					RE1_Recorder.PrepareTriggerTest(m_recorder);
 					btnTriggerSignal.Text = "停止触发信号";
 					timerTriggerSignal.Enabled = true;
 					RE1.SetSignalOutput(m_selectedDevice, 0);

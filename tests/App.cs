@@ -38,10 +38,10 @@ namespace EncodeFiles.Tests
 			get
 			{
 				// Mono's reflection cannot read a pointer field, so the field is loaded by IL.
-				DynamicMethod method = new DynamicMethod("m_recoder", typeof(IntPtr), new Type[1] { typeof(MainForm) }, typeof(MainForm));
+				DynamicMethod method = new DynamicMethod("m_recorder", typeof(IntPtr), new Type[1] { typeof(MainForm) }, typeof(MainForm));
 				ILGenerator il = method.GetILGenerator();
 				il.Emit(OpCodes.Ldarg_0);
-				il.Emit(OpCodes.Ldfld, Field("m_recoder"));
+				il.Emit(OpCodes.Ldfld, Field("m_recorder"));
 				il.Emit(OpCodes.Ret);
 				return (RE1_Recorder*)(IntPtr)method.Invoke(null, new object[1] { Form });
 			}
@@ -69,7 +69,7 @@ namespace EncodeFiles.Tests
 		/// </summary>
 		public void Record(int channelA, int frames)
 		{
-			Get<ComboBox>("cbSimpleDevices").SelectedIndex = 0;
+			Get<ComboBox>("cbSampleDevices").SelectedIndex = 0;
 			Get<TrackBar>("tbCHA").Value = channelA;
 			Raise("tbCHA_Scroll");
 			Raise("btnRecord_Click");

@@ -16,7 +16,7 @@ namespace EncodeFiles.Tests
 			app.Get<TextBox>("tbRecordName").Text = "点头";
 			app.Raise("tbRecordName_Leave");
 			app.Get<TrackBar>("tbRecordDataStart").Value = 1;
-			app.Raise("trackBar1_Scroll");
+			app.Raise("tbRecordDataStart_Scroll");
 			app.Raise("lbMappingCH2_Click");
 			app.Raise("lbMappingCH5_Click");
 			app.Record(200, 2);

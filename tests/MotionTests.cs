@@ -31,8 +31,8 @@ namespace EncodeFiles.Tests
 			using (App app = new App())
 			{
 				app.Get<CheckBox>("cbSync").Checked = true;
-				app.Get<ComboBox>("cbSimpleDevices").SelectedIndex = 0;
-				app.Get<ComboBox>("simpleDeviceType").SelectedIndex = 0;
+				app.Get<ComboBox>("cbSampleDevices").SelectedIndex = 0;
+				app.Get<ComboBox>("sampleDeviceType").SelectedIndex = 0;
 				app.Get<TrackBar>("tbCHA").Value = 1234;
 				app.Raise("tbCHA_Scroll");
 				Assert.Equal(1234, app.Device->Outputs[0]);
@@ -56,8 +56,8 @@ namespace EncodeFiles.Tests
 				app.Raise("btnRecord_Click");
 				Assert.Equal("请选择采集设备", app.Error);
 				Assert.Equal("开始录制", app.Get<Button>("btnRecord").Text);
-				app.Get<ComboBox>("cbSimpleDevices").SelectedIndex = 0;
-				app.Get<ComboBox>("simpleDeviceType").SelectedIndex = 2;
+				app.Get<ComboBox>("cbSampleDevices").SelectedIndex = 0;
+				app.Get<ComboBox>("sampleDeviceType").SelectedIndex = 2;
 				app.Raise("btnRecord_Click");
 				Assert.Equal("结束录制", app.Get<Button>("btnRecord").Text);
 				Assert.False(app.Get<Button>("btnPlay").Enabled);
@@ -89,7 +89,7 @@ namespace EncodeFiles.Tests
 				app.Record(300, 2);
 				app.Get<ListBox>("lbRecordList").SelectedIndex = 2;
 				app.Get<TrackBar>("tbRecordDataStart").Value = 1;
-				app.Raise("trackBar1_Scroll");
+				app.Raise("tbRecordDataStart_Scroll");
 				Assert.Equal("3. 动作3  2帧  1-2", app.Get<ListBox>("lbRecordList").Items[2]);
 				app.Raise("btnPlay_Click");
 				Assert.Equal("结束播放", app.Get<Button>("btnPlay").Text);
@@ -172,7 +172,7 @@ namespace EncodeFiles.Tests
 			{
 				app.Record(65535, 4);
 				app.Get<TrackBar>("tbRecordDataStart").Value = 2;
-				app.Raise("trackBar1_Scroll");
+				app.Raise("tbRecordDataStart_Scroll");
 				Bitmap view = (Bitmap)app.Get<PictureBox>("pbDataView").Image;
 				Assert.Equal(Color.Red.ToArgb(), view.GetPixel(view.Width - 1, 0).ToArgb());
 				Assert.Equal(Color.Magenta.ToArgb(), view.GetPixel(view.Width - 1, view.Height - 1).ToArgb());

@@ -12,7 +12,7 @@ namespace EncodeFiles.Tests
 			{
 				Assert.Equal("未连接", app.Get<Label>("labelStatus").Text);
 				Assert.True(app.Get<Timer>("timerDeviceScan").Enabled);
-				Assert.Equal("模拟采集设备", app.Get<ComboBox>("cbSimpleDevices").Items[0]);
+				Assert.Equal("模拟采集设备", app.Get<ComboBox>("cbSampleDevices").Items[0]);
 			}
 		}
 	}

@@ -63,7 +63,7 @@ namespace EncodeFiles.Tests
 				app.Record(200, 3);
 				SetTrigger(app, 0, 1, 1, false, false);
 				SetTrigger(app, 1, 1, 16, false, false);
-				app.Raise("button1_Click");
+				app.Raise("btnTriggerSignal_Click");
 				Assert.Equal("停止触发信号", app.Get<Button>("btnTriggerSignal").Text);
 				Assert.Equal(0, app.Device->SignalOutput);
 				Level(app, 30000);
@@ -72,7 +72,7 @@ namespace EncodeFiles.Tests
 				Level(app, 60000);
 				Assert.Equal(2, RE1_Recorder.GetState(app.Recorder));
 				Assert.Equal(200, app.Device->Outputs[0]);
-				app.Raise("button1_Click");
+				app.Raise("btnTriggerSignal_Click");
 				Assert.Equal(1, app.Device->SignalOutput);
 				Assert.False(app.Get<System.Windows.Forms.Timer>("timerTriggerSignal").Enabled);
 			}
@@ -89,7 +89,7 @@ namespace EncodeFiles.Tests
 				SetTrigger(app, 0, 1, 1, false, true);
 				SetTrigger(app, 1, 1, 16, false, false);
 				SetTrigger(app, 2, 1, 4, true, false);
-				app.Raise("button1_Click");
+				app.Raise("btnTriggerSignal_Click");
 				Level(app, 60000);
 				Assert.Equal(200, app.Device->Outputs[0]);
 				Thread.Sleep(150);
@@ -113,7 +113,7 @@ namespace EncodeFiles.Tests
 		{
 			using (App app = new App())
 			{
-				app.Raise("button1_Click");
+				app.Raise("btnTriggerSignal_Click");
 				Assert.Equal(0, app.Device->SignalOutput);
 				app.Form.Close();
 				Assert.Equal(1, app.Device->SignalOutput);
@@ -142,7 +142,7 @@ namespace EncodeFiles.Tests
 						}
 					};
 					closer.Start();
-					app.Raise("button1_Click");
+					app.Raise("btnTriggerSignal_Click");
 				}
 				Assert.Equal("未识别到设备", shown);
 				Assert.False(app.Get<System.Windows.Forms.Timer>("timerTriggerSignal").Enabled);
