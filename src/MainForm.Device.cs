@@ -51,21 +51,21 @@ namespace EncodeFiles
 		/// </summary>
 		private unsafe void LoadSettings()
 		{
-			CheckBox[] array = new CheckBox[6] { cbCH1Inv, cbCH2Inv, cbCH3Inv, cbCH4Inv, cbCH5Inv, cbCH6Inv };
-			ComboBox[] array2 = new ComboBox[6] { cbCH1, cbCH2, cbCH3, cbCH4, cbCH5, cbCH6 };
-			TrackBar[] array3 = new TrackBar[6] { tbCHA_SSRC_SE, tbCHB_SSRC_SE, tbCHC_SSRC_SE, tbCHD_SSRC_SE, tbCHE_SSRC_SE, tbCHF_SSRC_SE };
-			TrackBar[] array4 = new TrackBar[6] { tbChAOffset, tbChBOffset, tbChCOffset, tbChDOffset, tbChEOffset, tbChFOffset };
-			TextBox[] array5 = new TextBox[6] { tbChAMin, tbChBMin, tbChCMin, tbChDMin, tbChEMin, tbChFMin };
-			TextBox[] array6 = new TextBox[6] { tbChAMax, tbChBMax, tbChCMax, tbChDMax, tbChEMax, tbChFMax };
+			CheckBox[] inverseBoxes = new CheckBox[6] { cbCH1Inv, cbCH2Inv, cbCH3Inv, cbCH4Inv, cbCH5Inv, cbCH6Inv };
+			ComboBox[] sourceBoxes = new ComboBox[6] { cbCH1, cbCH2, cbCH3, cbCH4, cbCH5, cbCH6 };
+			TrackBar[] sensitivityBars = new TrackBar[6] { tbCHA_SSRC_SE, tbCHB_SSRC_SE, tbCHC_SSRC_SE, tbCHD_SSRC_SE, tbCHE_SSRC_SE, tbCHF_SSRC_SE };
+			TrackBar[] offsetBars = new TrackBar[6] { tbChAOffset, tbChBOffset, tbChCOffset, tbChDOffset, tbChEOffset, tbChFOffset };
+			TextBox[] minBoxes = new TextBox[6] { tbChAMin, tbChBMin, tbChCMin, tbChDMin, tbChEMin, tbChFMin };
+			TextBox[] maxBoxes = new TextBox[6] { tbChAMax, tbChBMax, tbChCMax, tbChDMax, tbChEMax, tbChFMax };
 			m_isLoading = 1;
-			for (byte b = 0; b < 6; b++)
+			for (byte channel = 0; channel < 6; channel++)
 			{
-				array[b].Checked = RE1.GetChannelParam(m_selectedDevice, b, RE1_Param.Inverse) != 0;
-				array2[b].SelectedIndex = RE1.GetChannelParam(m_selectedDevice, b, RE1_Param.Source);
-				array3[b].Value = RE1.GetChannelParam(m_selectedDevice, b, RE1_Param.Sensitivity);
-				array4[b].Value = RE1.GetChannelParam(m_selectedDevice, b, RE1_Param.Offset);
-				array5[b].Text = RE1.GetChannelParam(m_selectedDevice, b, RE1_Param.Min).ToString();
-				array6[b].Text = RE1.GetChannelParam(m_selectedDevice, b, RE1_Param.Max).ToString();
+				inverseBoxes[channel].Checked = RE1.GetChannelParam(m_selectedDevice, channel, RE1_Param.Inverse) != 0;
+				sourceBoxes[channel].SelectedIndex = RE1.GetChannelParam(m_selectedDevice, channel, RE1_Param.Source);
+				sensitivityBars[channel].Value = RE1.GetChannelParam(m_selectedDevice, channel, RE1_Param.Sensitivity);
+				offsetBars[channel].Value = RE1.GetChannelParam(m_selectedDevice, channel, RE1_Param.Offset);
+				minBoxes[channel].Text = RE1.GetChannelParam(m_selectedDevice, channel, RE1_Param.Min).ToString();
+				maxBoxes[channel].Text = RE1.GetChannelParam(m_selectedDevice, channel, RE1_Param.Max).ToString();
 			}
 			tb_PWM_Min.Text = RE1.GetPWMRange(m_selectedDevice, 0).ToString();
 			tb_PWM_Max.Text = RE1.GetPWMRange(m_selectedDevice, 1).ToString();

@@ -10,12 +10,12 @@ namespace EncodeFiles
 		/// </summary>
 		private unsafe byte[] SaveRecords(int index)
 		{
-			byte[] array = new byte[RE1_Recorder.GetUsedSpace(m_recorder, index)];
-			fixed (byte* ptr = array)
+			byte[] data = new byte[RE1_Recorder.GetUsedSpace(m_recorder, index)];
+			fixed (byte* ptr = data)
 			{
 				RE1_Recorder.SaveRecords(m_recorder, index, ptr);
 			}
-			return array;
+			return data;
 		}
 
 		/// <summary>
@@ -83,15 +83,15 @@ namespace EncodeFiles
 				setErrorMessage("请连接设备");
 				return;
 			}
-			byte[] array = SaveRecords(-1);
-			if (array.Length > RE1.GetStorageSize(m_selectedDevice))
+			byte[] data = SaveRecords(-1);
+			if (data.Length > RE1.GetStorageSize(m_selectedDevice))
 			{
 				setErrorMessage("动作数据超出设备存储空间");
 				return;
 			}
-			fixed (byte* ptr = array)
+			fixed (byte* ptr = data)
 			{
-				RE1.WriteStorage(m_selectedDevice, ptr, array.Length);
+				RE1.WriteStorage(m_selectedDevice, ptr, data.Length);
 			}
 			RefreshRecordList();
 		}
@@ -103,12 +103,12 @@ namespace EncodeFiles
 				setErrorMessage("请连接设备");
 				return;
 			}
-			byte[] array = new byte[RE1.GetStorageSize(m_selectedDevice)];
-			fixed (byte* ptr = array)
+			byte[] data = new byte[RE1.GetStorageSize(m_selectedDevice)];
+			fixed (byte* ptr = data)
 			{
-				RE1.ReadStorage(m_selectedDevice, ptr, array.Length);
+				RE1.ReadStorage(m_selectedDevice, ptr, data.Length);
 			}
-			LoadRecords(array, 0, "设备中没有动作数据");
+			LoadRecords(data, 0, "设备中没有动作数据");
 		}
 	}
 }

@@ -12,11 +12,11 @@ namespace EncodeFiles
 		/// </summary>
 		private unsafe void timerSampling_Tick(object sender, System.EventArgs e)
 		{
-			TrackBar[] array = new TrackBar[6] { tbCHA, tbCHB, tbCHC, tbCHD, tbCHE, tbCHF };
+			TrackBar[] bars = new TrackBar[6] { tbCHA, tbCHB, tbCHC, tbCHD, tbCHE, tbCHF };
 			RE1_Recorder.Sample(m_recorder);
 			for (int i = 0; i < 6; i++)
 			{
-				array[i].Value = RE1_Recorder.GetValue(m_recorder, i);
+				bars[i].Value = RE1_Recorder.GetValue(m_recorder, i);
 				if (cbSync.Checked && m_selectedDevice != null)
 				{
 					RE1.SetChannelOutput(m_selectedDevice, (byte)i, RE1_Recorder.GetValue(m_recorder, i));
@@ -155,15 +155,15 @@ namespace EncodeFiles
 		/// </summary>
 		private unsafe void LoadCH()
 		{
-			Label[] array = new Label[6] { lbMappingCH1, lbMappingCH2, lbMappingCH3, lbMappingCH4, lbMappingCH5, lbMappingCH6 };
+			Label[] labels = new Label[6] { lbMappingCH1, lbMappingCH2, lbMappingCH3, lbMappingCH4, lbMappingCH5, lbMappingCH6 };
 			RE1_Record* record = RE1_Recorder.GetRecord(m_recorder, RE1_Recorder.GetSelectedIndex(m_recorder));
 			for (int i = 0; i < 6; i++)
 			{
 				if (record != null)
 				{
-					array[i].Text = ((char)(65 + record->Channels[i])).ToString();
+					labels[i].Text = ((char)(65 + record->Channels[i])).ToString();
 				}
-				array[i].ForeColor = Color.FromArgb(-16250872);
+				labels[i].ForeColor = Color.FromArgb(-16250872);
 			}
 		}
 
@@ -173,7 +173,7 @@ namespace EncodeFiles
 		/// </summary>
 		private unsafe void UpdateDataView()
 		{
-			Color[] array = new Color[6] { Color.Red, Color.Lime, Color.DodgerBlue, Color.Yellow, Color.Cyan, Color.Magenta };
+			Color[] colors = new Color[6] { Color.Red, Color.Lime, Color.DodgerBlue, Color.Yellow, Color.Cyan, Color.Magenta };
 			RE1_Record* record = RE1_Recorder.GetRecord(m_recorder, RE1_Recorder.GetSelectedIndex(m_recorder));
 			ClearDataView();
 			if (record == null || record->Length < 24)
@@ -181,27 +181,27 @@ namespace EncodeFiles
 				return;
 			}
 			Bitmap bitmap = new Bitmap(pbDataView.Width, pbDataView.Height);
-			long num = record->Length / 12;
-			float num2 = (float)(bitmap.Width - 1) / (float)(num - 1);
-			float num3 = (float)(bitmap.Height - 1) / 65535f;
+			long frames = record->Length / 12;
+			float xScale = (float)(bitmap.Width - 1) / (float)(frames - 1);
+			float yScale = (float)(bitmap.Height - 1) / 65535f;
 			using (Graphics graphics = Graphics.FromImage(bitmap))
 			{
 				using (Brush brush = new SolidBrush(Color.FromArgb(100, 100, 100)))
 				{
 					graphics.Clear(Color.FromArgb(40, 40, 40));
-					graphics.FillRectangle(brush, 0f, 0f, record->DataStart / 12 * num2, bitmap.Height);
-					graphics.FillRectangle(brush, record->DataEnd / 12 * num2, 0f, bitmap.Width, bitmap.Height);
+					graphics.FillRectangle(brush, 0f, 0f, record->DataStart / 12 * xScale, bitmap.Height);
+					graphics.FillRectangle(brush, record->DataEnd / 12 * xScale, 0f, bitmap.Width, bitmap.Height);
 				}
 				for (int i = 0; i < 6; i++)
 				{
-					PointF[] array2 = new PointF[num];
-					for (long num4 = 0; num4 < num; num4++)
+					PointF[] points = new PointF[frames];
+					for (long frame = 0; frame < frames; frame++)
 					{
-						array2[num4] = new PointF(num4 * num2, (65535 - ((ushort*)(record->Data + num4 * 12))[i]) * num3);
+						points[frame] = new PointF(frame * xScale, (65535 - ((ushort*)(record->Data + frame * 12))[i]) * yScale);
 					}
-					using (Pen pen = new Pen(array[i]))
+					using (Pen pen = new Pen(colors[i]))
 					{
-						graphics.DrawLines(pen, array2);
+						graphics.DrawLines(pen, points);
 					}
 				}
 			}
@@ -228,8 +228,8 @@ namespace EncodeFiles
 			{
 				return;
 			}
-			int num = (cbSigParam1.Checked ? 1 : 0) | (cbSigParam2.Checked ? 2 : 0) | (cbSigParam3.Checked ? 4 : 0) | (cbSigParam4.Checked ? 8 : 0) | (cbSigParam5.Checked ? 0x10 : 0);
-			RE1_Recorder.SetRecordTrigger(record, (byte)Math.Max(cbRecordSigSSRC.SelectedIndex, 0), (byte)num, cbSigRoundAble.Checked ? ((byte)1) : ((byte)0), cbDoNotBreak.Checked ? ((byte)1) : ((byte)0));
+			int bands = (cbSigParam1.Checked ? 1 : 0) | (cbSigParam2.Checked ? 2 : 0) | (cbSigParam3.Checked ? 4 : 0) | (cbSigParam4.Checked ? 8 : 0) | (cbSigParam5.Checked ? 0x10 : 0);
+			RE1_Recorder.SetRecordTrigger(record, (byte)Math.Max(cbRecordSigSSRC.SelectedIndex, 0), (byte)bands, cbSigRoundAble.Checked ? ((byte)1) : ((byte)0), cbDoNotBreak.Checked ? ((byte)1) : ((byte)0));
 		}
 
 		/// <summary>

@@ -11,8 +11,8 @@ namespace EncodeFiles
 		{
 			InitializeComponent();
 			m_recorder = RE1_Recorder.Create();
-			int num = RE1_Recorder.GetSampleDeviceCount(m_recorder);
-			for (int i = 0; i < num; i++)
+			int count = RE1_Recorder.GetSampleDeviceCount(m_recorder);
+			for (int i = 0; i < count; i++)
 			{
 				cbSampleDevices.Items.Add(XRStringToString(RE1_Recorder.GetSampleDeviceName(m_recorder, i)));
 			}

@@ -1742,10 +1742,10 @@ namespace EncodeFiles
 			// The buffer is the source length plus 4096 bytes and zero-filled by calloc, so the
 			// converted text stays terminated for PtrToStringAnsi. It is freed right after the
 			// managed copy is made.
-			sbyte* ptr2 = (sbyte*)calloc(1uL, (ulong)(XRString.GetLength(xrstr) + 4096));
-			XRString.ConvertToAnsi(33620224L, XRString.GetData(xrstr), ptr2, XRString.GetLength(xrstr) + 4096);
-			string result = Marshal.PtrToStringAnsi((IntPtr)ptr2);
-			free(ptr2);
+			sbyte* buffer = (sbyte*)calloc(1uL, (ulong)(XRString.GetLength(xrstr) + 4096));
+			XRString.ConvertToAnsi(33620224L, XRString.GetData(xrstr), buffer, XRString.GetLength(xrstr) + 4096);
+			string result = Marshal.PtrToStringAnsi((IntPtr)buffer);
+			free(buffer);
 			return result;
 		}
 
@@ -1820,20 +1820,20 @@ namespace EncodeFiles
 				// otherwise the previous maximum stays.
 				pbSpaceUsed.Maximum = (int)RE1.GetStorageSize(m_selectedDevice);
 			}
-			int num = RE1_Recorder.GetRecordCount(m_recorder);
-			int num2 = 0;
-			if (num2 < num)
+			int count = RE1_Recorder.GetRecordCount(m_recorder);
+			int index = 0;
+			if (index < count)
 			{
 				do
 				{
-					lbRecordList.Items.Add(FormatRecordListItem(num2));
-					num2++;
+					lbRecordList.Items.Add(FormatRecordListItem(index));
+					index++;
 				}
-				while (num2 < num);
+				while (index < count);
 			}
-			// Selects the last record after a refresh. With no records num2 stays 0, giving -1,
+			// Selects the last record after a refresh. With no records index stays 0, giving -1,
 			// which clears the selection.
-			lbRecordList.SelectedIndex = num2 - 1;
+			lbRecordList.SelectedIndex = index - 1;
 			// If the used space is rejected by the progress bar, for example because it exceeds
 			// the maximum, the bar is shown full instead.
 			try
@@ -1907,77 +1907,77 @@ namespace EncodeFiles
 
 		private unsafe void ChangeCH()
 		{
-			int num = -1;
-			int num2 = -1;
-			// Two-slot swap selection: num takes the first highlighted label (A..F as 0..5), num2
-			// the next; with more than two highlighted, num2 ends as the last one. The swap fires
+			int first = -1;
+			int second = -1;
+			// Two-slot swap selection: first takes the first highlighted label (A..F as 0..5), second
+			// the next; with more than two highlighted, second ends as the last one. The swap fires
 			// only when both are set.
 			if (lbMappingCH1.ForeColor == Color.FromArgb(-21224))
 			{
-				num = 0;
+				first = 0;
 			}
 			if (lbMappingCH2.ForeColor == Color.FromArgb(-21224))
 			{
-				if (num == -1)
+				if (first == -1)
 				{
-					num = 1;
+					first = 1;
 				}
 				else
 				{
-					num2 = 1;
+					second = 1;
 				}
 			}
 			if (lbMappingCH3.ForeColor == Color.FromArgb(-21224))
 			{
-				if (num == -1)
+				if (first == -1)
 				{
-					num = 2;
+					first = 2;
 				}
 				else
 				{
-					num2 = 2;
+					second = 2;
 				}
 			}
 			if (lbMappingCH4.ForeColor == Color.FromArgb(-21224))
 			{
-				if (num == -1)
+				if (first == -1)
 				{
-					num = 3;
+					first = 3;
 				}
 				else
 				{
-					num2 = 3;
+					second = 3;
 				}
 			}
 			if (lbMappingCH5.ForeColor == Color.FromArgb(-21224))
 			{
-				if (num == -1)
+				if (first == -1)
 				{
-					num = 4;
+					first = 4;
 				}
 				else
 				{
-					num2 = 4;
+					second = 4;
 				}
 			}
 			if (lbMappingCH6.ForeColor == Color.FromArgb(-21224))
 			{
-				if (num == -1)
+				if (first == -1)
 				{
-					num = 5;
+					first = 5;
 				}
 				else
 				{
-					num2 = 5;
+					second = 5;
 				}
 			}
 			// The labels are recoloured and re-read by LoadCH even when no record is selected, so
 			// the highlight colours act as the only selection state between clicks.
-			if (num != -1 && num2 != -1)
+			if (first != -1 && second != -1)
 			{
 				if (RE1_Recorder.GetSelectedIndex(m_recorder) != -1)
 				{
-					RE1_Recorder.SwapRecordChannels(RE1_Recorder.GetRecord(m_recorder, RE1_Recorder.GetSelectedIndex(m_recorder)), (byte)num, (byte)num2);
+					RE1_Recorder.SwapRecordChannels(RE1_Recorder.GetRecord(m_recorder, RE1_Recorder.GetSelectedIndex(m_recorder)), (byte)first, (byte)second);
 				}
 				LoadCH();
 				UpdateDataView();
