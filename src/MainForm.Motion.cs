@@ -91,7 +91,7 @@ namespace EncodeFiles
 		private unsafe string FormatRecordListItem(int index)
 		{
 			RE1_Record* record = RE1_Recorder.GetRecord(m_recorder, index);
-			return string.Format("{0}. {1}  {2}帧  {3}-{4}", index + 1, RE1_Recorder.GetRecordName(record), record->Length / 12, record->DataStart / 12, record->DataEnd / 12);
+			return string.Format("{0}. {1}  {2}帧  {3}-{4}", index + 1, RE1_Recorder.GetRecordName(record), record->Length / RE1_Recorder.FrameSize, record->DataStart / RE1_Recorder.FrameSize, record->DataEnd / RE1_Recorder.FrameSize);
 		}
 
 		/// <summary>
@@ -105,13 +105,13 @@ namespace EncodeFiles
 			m_isLoading = 1;
 			if (record != null)
 			{
-				lbRecordInfo.Text = string.Format("{0}帧，{1}字节", record->Length / 12, record->Length);
+				lbRecordInfo.Text = string.Format("{0}帧，{1}字节", record->Length / RE1_Recorder.FrameSize, record->Length);
 				tbRecordName.Enabled = true;
 				tbRecordName.Text = RE1_Recorder.GetRecordName(record);
-				tbRecordDataStart.Maximum = (int)(record->Length / 12);
-				tbRecordDataEnd.Maximum = (int)(record->Length / 12);
-				tbRecordDataStart.Value = (int)(record->DataStart / 12);
-				tbRecordDataEnd.Value = (int)(record->DataEnd / 12);
+				tbRecordDataStart.Maximum = (int)(record->Length / RE1_Recorder.FrameSize);
+				tbRecordDataEnd.Maximum = (int)(record->Length / RE1_Recorder.FrameSize);
+				tbRecordDataStart.Value = (int)(record->DataStart / RE1_Recorder.FrameSize);
+				tbRecordDataEnd.Value = (int)(record->DataEnd / RE1_Recorder.FrameSize);
 				cbRecordSigSSRC.SelectedIndex = record->TriggerSource;
 				cbSigParam1.Checked = (record->TriggerBands & 1) != 0;
 				cbSigParam2.Checked = (record->TriggerBands & 2) != 0;
@@ -161,7 +161,7 @@ namespace EncodeFiles
 			{
 				if (record != null)
 				{
-					labels[i].Text = ((char)(65 + record->Channels[i])).ToString();
+					labels[i].Text = ((char)('A' + record->Channels[i])).ToString();
 				}
 				labels[i].ForeColor = Color.FromArgb(-16250872);
 			}
@@ -176,28 +176,28 @@ namespace EncodeFiles
 			Color[] colors = new Color[6] { Color.Red, Color.Lime, Color.DodgerBlue, Color.Yellow, Color.Cyan, Color.Magenta };
 			RE1_Record* record = RE1_Recorder.GetRecord(m_recorder, RE1_Recorder.GetSelectedIndex(m_recorder));
 			ClearDataView();
-			if (record == null || record->Length < 24)
+			if (record == null || record->Length < 2 * RE1_Recorder.FrameSize)
 			{
 				return;
 			}
 			Bitmap bitmap = new Bitmap(pbDataView.Width, pbDataView.Height);
-			long frames = record->Length / 12;
-			float xScale = (float)(bitmap.Width - 1) / (float)(frames - 1);
+			long frames = record->Length / RE1_Recorder.FrameSize;
+			float xScale = (float)(bitmap.Width - 1) / (frames - 1);
 			float yScale = (float)(bitmap.Height - 1) / 65535f;
 			using (Graphics graphics = Graphics.FromImage(bitmap))
 			{
 				using (Brush brush = new SolidBrush(Color.FromArgb(100, 100, 100)))
 				{
 					graphics.Clear(Color.FromArgb(40, 40, 40));
-					graphics.FillRectangle(brush, 0f, 0f, record->DataStart / 12 * xScale, bitmap.Height);
-					graphics.FillRectangle(brush, record->DataEnd / 12 * xScale, 0f, bitmap.Width, bitmap.Height);
+					graphics.FillRectangle(brush, 0f, 0f, record->DataStart / RE1_Recorder.FrameSize * xScale, bitmap.Height);
+					graphics.FillRectangle(brush, record->DataEnd / RE1_Recorder.FrameSize * xScale, 0f, bitmap.Width, bitmap.Height);
 				}
 				for (int i = 0; i < 6; i++)
 				{
 					PointF[] points = new PointF[frames];
 					for (long frame = 0; frame < frames; frame++)
 					{
-						points[frame] = new PointF(frame * xScale, (65535 - ((ushort*)(record->Data + frame * 12))[i]) * yScale);
+						points[frame] = new PointF(frame * xScale, (65535 - ((ushort*)(record->Data + frame * RE1_Recorder.FrameSize))[i]) * yScale);
 					}
 					using (Pen pen = new Pen(colors[i]))
 					{

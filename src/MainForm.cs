@@ -2101,14 +2101,14 @@ namespace EncodeFiles
 		{
 			// The slider value is scaled by 12 before it is stored, so slider step 10 sets a start
 			// of 120. The end handler uses the same factor and the two must agree.
-			RE1_Recorder.SetRecordDataStart(RE1_Recorder.GetRecord(m_recorder, lbRecordList.SelectedIndex), (long)(tbRecordDataStart.Value * 12));
+			RE1_Recorder.SetRecordDataStart(RE1_Recorder.GetRecord(m_recorder, lbRecordList.SelectedIndex), tbRecordDataStart.Value * RE1_Recorder.FrameSize);
 			UpdateDataView();
 			UpdateSelectedItem();
 		}
 
 		private unsafe void tbRecordDataEnd_Scroll(object sender, System.EventArgs e)
 		{
-			RE1_Recorder.SetRecordDataEnd(RE1_Recorder.GetRecord(m_recorder, lbRecordList.SelectedIndex), (long)(tbRecordDataEnd.Value * 12));
+			RE1_Recorder.SetRecordDataEnd(RE1_Recorder.GetRecord(m_recorder, lbRecordList.SelectedIndex), tbRecordDataEnd.Value * RE1_Recorder.FrameSize);
 			UpdateDataView();
 			UpdateSelectedItem();
 		}

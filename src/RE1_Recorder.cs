@@ -93,7 +93,7 @@ namespace EncodeFiles
 			RE1_Recorder* recorder = (RE1_Recorder*)Marshal.AllocHGlobal(sizeof(RE1_Recorder));
 			*recorder = default(RE1_Recorder);
 			recorder->m_capacity = 16;
-			recorder->m_records = (RE1_Record**)Marshal.AllocHGlobal(16 * sizeof(RE1_Record*));
+			recorder->m_records = (RE1_Record**)Marshal.AllocHGlobal(recorder->m_capacity * sizeof(RE1_Record*));
 			recorder->m_selected = -1;
 			recorder->m_sampleDevice = -1;
 			recorder->m_playing = -1;
