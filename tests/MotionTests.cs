@@ -9,7 +9,7 @@ namespace EncodeFiles.Tests
 	{
 		private static ushort Frame(RE1_Record* record, int frame, int channel)
 		{
-			return ((ushort*)(record->Data + frame * 12))[channel];
+			return ((ushort*)(record->Data + frame * RE1_Recorder.FrameSize))[channel];
 		}
 
 		/// <summary>
